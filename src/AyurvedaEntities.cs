@@ -1,7 +1,7 @@
 namespace AyurvedaWS
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     
     
     /// <summary>

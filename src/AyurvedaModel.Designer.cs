@@ -1,10 +1,22 @@
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmSchemaAttribute()]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "FK_PlantCycleMonths_Months", "Months", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(AyurvedaWS.Months), "PlantCycleMonths", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.PlantCycleMonths), true)]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "FK_PlantCycleMonths_PlantCycleType", "PlantCycleType", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(AyurvedaWS.PlantCycleType), "PlantCycleMonths", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.PlantCycleMonths), true)]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "FK_PlantCycleMonths_Plants", "Plants", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(AyurvedaWS.Plants), "PlantCycleMonths", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.PlantCycleMonths), true)]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "FK_PlantLanguages_Languages", "Languages", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(AyurvedaWS.Languages), "PlantLanguages", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.PlantLanguages), true)]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "FK_PlantLanguages_Plants", "Plants", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(AyurvedaWS.Plants), "PlantLanguages", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.PlantLanguages), true)]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "FK_PlantPictures_Plants", "Plants", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(AyurvedaWS.Plants), "PlantPictures", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.PlantPictures), true)]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "FK_States_Countries", "Countries", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(AyurvedaWS.Countries), "States", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.States))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "PlantCountries", "Plants", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.Plants), "Countries", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.Countries))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "PlantPartsUsed", "Plants", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.Plants), "Parts", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.Parts))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("AyurvedaModel", "PlantStates", "Plants", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.Plants), "States", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(AyurvedaWS.States))]
+
 namespace AyurvedaWS
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
