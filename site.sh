@@ -11,7 +11,9 @@ run=$(mktemp -d)
 trap 'kill $(jobs -p) 2>/dev/null; wait; rm -rf "$run"' EXIT
 trap 'exit 130' INT TERM
 
-dotnet build tests/AyurvedaWS.Tests.csproj -nologo -v:q
+project=src/AyurvedaWS.csproj
+[ "$mode" = test ] && project=tests/AyurvedaWS.Tests.csproj
+dotnet build "$project" -nologo -v:q
 [ -f src/App_Data/Ayurveda.db ] || sqlite3 src/App_Data/Ayurveda.db < src/App_Data/schema.sql
 
 cat > "$run/nginx.conf" <<CONF
@@ -41,6 +43,7 @@ nginx -c "$run/nginx.conf" -g 'daemon off;' &
 echo "AyurvedaWS: http://127.0.0.1:$PORT/"
 if [ "$mode" = test ]; then
     for _ in $(seq 120); do curl -sf -o /dev/null "http://127.0.0.1:$PORT/" && break; sleep 1; done
+    # -appdomains required: the tests read their own config, AyurvedaWS.Tests.dll.config (src/Web.config).
     AYURVEDA_URL="http://127.0.0.1:$PORT/" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/AyurvedaWS.Tests.dll -appdomains required
 else
     wait

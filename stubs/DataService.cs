@@ -169,12 +169,10 @@ namespace System.Data.Services
             object entity = Find(set, first.Groups[2].Value);
             if (segments.Length == 1)
             {
-                status = 204;
                 switch (method)
                 {
                     case "GET":
                         Demand(set, EntitySetRights.ReadSingle);
-                        status = 200;
                         return Serialize(set, entity);
                     case "PUT":
                     case "MERGE":
@@ -190,6 +188,7 @@ namespace System.Data.Services
                         break;
                 }
                 Save();
+                status = 204;
                 return null;
             }
             bool links = segments[1] == "$links";
