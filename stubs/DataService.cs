@@ -147,7 +147,7 @@ namespace System.Data.Services
             EntitySet set = container.BaseEntitySets.OfType<EntitySet>().FirstOrDefault(s => s.Name == first.Groups[1].Value);
             if (set == null)
             {
-                throw new DataServiceException(404, "Resource not found for the segment '" + first.Groups[1].Value + "'.");
+                throw SegmentNotFound(first.Groups[1].Value);
             }
             if (!first.Groups[2].Success)
             {
@@ -155,7 +155,7 @@ namespace System.Data.Services
                 if (method == "GET")
                 {
                     Demand(set, EntitySetRights.ReadMultiple);
-                    return ((IEnumerable)typeof(T).GetProperty(set.Name).GetValue(context, null)).Cast<object>().Select(e => Serialize(set, e)).ToList();
+                    return SerializeAll(set, (IEnumerable)typeof(T).GetProperty(set.Name).GetValue(context, null));
                 }
                 RequireMethod(method == "POST");
                 Demand(set, EntitySetRights.WriteAppend);
@@ -197,7 +197,7 @@ namespace System.Data.Services
             NavigationProperty property = set.ElementType.NavigationProperties.FirstOrDefault(p => p.Name == navigation.Groups[1].Value);
             if (property == null)
             {
-                throw new DataServiceException(404, "Resource not found for the segment '" + navigation.Groups[1].Value + "'.");
+                throw SegmentNotFound(navigation.Groups[1].Value);
             }
             EntitySet target = container.BaseEntitySets.OfType<AssociationSet>()
                 .First(a => a.ElementType == property.RelationshipType && a.AssociationSetEnds[property.FromEndMember.Name].EntitySet == set)
@@ -210,7 +210,7 @@ namespace System.Data.Services
                 Demand(target, many ? EntitySetRights.ReadMultiple : EntitySetRights.ReadSingle);
                 end.Load();
                 object related = entity.GetType().GetProperty(property.Name).GetValue(entity, null);
-                return many ? (object)((IEnumerable)related).Cast<object>().Select(e => Serialize(target, e)).ToList() : Serialize(target, related);
+                return many ? (object)SerializeAll(target, (IEnumerable)related) : Serialize(target, related);
             }
             Demand(set, EntitySetRights.WriteMerge);
             if (method == "POST" && !navigation.Groups[2].Success)
@@ -252,8 +252,13 @@ namespace System.Data.Services
         {
             if (segments.Length > count)
             {
-                throw new DataServiceException(404, "Resource not found for the segment '" + segments[count] + "'.");
+                throw SegmentNotFound(segments[count]);
             }
+        }
+
+        private static DataServiceException SegmentNotFound(string segment)
+        {
+            return new DataServiceException(404, "Resource not found for the segment '" + segment + "'.");
         }
 
         private static void RequireMethod(bool allowed)
@@ -377,6 +382,11 @@ namespace System.Data.Services
         private static Dictionary<string, object> Serialize(EntitySet set, object entity)
         {
             return entity == null ? null : set.ElementType.Properties.ToDictionary(p => p.Name, p => entity.GetType().GetProperty(p.Name).GetValue(entity, null));
+        }
+
+        private static List<Dictionary<string, object>> SerializeAll(EntitySet set, IEnumerable entities)
+        {
+            return entities.Cast<object>().Select(e => Serialize(set, e)).ToList();
         }
     }
 }
